@@ -11,22 +11,10 @@ namespace Erp.UI.Proc.CostWBPost
    
    using System.Data.OleDb;
    using Ice.Lib.Framework;
-   using Ice.Lib.Controls;
    using Ice.UI.FormFunctions;
-   using Ice.Lib.Reports; //REPORTING
-   using Ice.Lib.Communications;
-   using Ice.Lib.Customization;
-   using Ice.BO;
    using Ice.Lib;      
-   using Ice.Adapters;
-   using Ice.Bpm;
    
    
-   using Erp.Adapters.CostWorkBench;
-   using Erp.BO.CostPartSearch;
-   using Erp.Contracts.BO.CostPartSearch;
-   using Erp.Adapters.PlantCost;
-   using Erp.Proc.Adapters;
    using Erp.Proc;
    
 
