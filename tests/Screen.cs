@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -29,10 +30,53 @@ namespace Erp.UIProc.CostWBPost.Tests
         public DataRowView Param { get { return Trans.ReportParmsView.dataView[0]; } }
         public DataTable Table(string name) { return Launch.Session.Data.Tables[name]; }
 
+        public T Find<T>(string name) where T : Control { return (T)Form.Controls.Find(name, true).Single(); }
+        public void Tool(string text) { Form.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick(); }
+        public string[] Parts { get { return Trans.partGrid.Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["PartNum"].ToString()).ToArray(); } }
+        public string[] Plants { get { return Trans.affectedPlants.Rows.Cast<DataRow>().Select(r => r["Plant"].ToString()).ToArray(); } }
+
+        /// <summary>Brings the control's tab to the front, as a user does before using it.</summary>
+        public static void ShowTab(Control control)
+        {
+            while (!(control is TabPage)) control = control.Parent;
+            ((TabControl)control.Parent).SelectedTab = (TabPage)control;
+        }
+
+        /// <summary>Chooses the cost group in the group search dialog.</summary>
+        public void ChooseGroup(string groupID)
+        {
+            Choose("GroupID", groupID);
+            Form.btnGroupID.PerformClick();
+        }
+
+        /// <summary>Chooses the parts in the part search dialog.</summary>
+        public void ChooseParts(params string[] parts)
+        {
+            Choose("PartNum", parts);
+            ShowTab(Trans.partButton);
+            Trans.partButton.PerformClick();
+        }
+
+        /// <summary>The texts of the message box the action shows, answered with its OK.</summary>
+        public static string Message(Action action)
+        {
+            string text = null;
+            OnDialog(dialog =>
+            {
+                text = string.Join(" ", dialog.Controls.OfType<Label>().Select(l => l.Text));
+                ((Button)dialog.AcceptButton).PerformClick();
+            });
+            action();
+            return text;
+        }
+
         /// <summary>Answers the next modal dialog with the given action, once it shows.</summary>
+        private static readonly List<Timer> Armed = new List<Timer>();
+
         public static void OnDialog(Action<Form> answer)
         {
             Timer timer = new Timer { Interval = 50 };
+            Armed.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
@@ -58,6 +102,8 @@ namespace Erp.UIProc.CostWBPost.Tests
 
         public void Dispose()
         {
+            Armed.ForEach(t => t.Stop());
+            Armed.Clear();
             if (!Form.IsDisposed) Form.Close();
             File.Delete(DataFile);
         }

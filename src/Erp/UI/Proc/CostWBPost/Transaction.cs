@@ -611,7 +611,9 @@ namespace Erp.UI.Proc.CostWBPost
                 // Restricts the part search to the current group and to TypeCode 'M'. The group ID
                 // is read from parameter row 0, so it must be set before parts are picked.
                 sOpts.PreLoadSearchFilter = string.Format("GroupID = '{0}' AND TypeCode = 'M'", groupID.Replace("'", "''"));
-                result = Ice.Lib.Framework.ProcessCaller.LaunchSearch(this, "CostPartSearchAdapter", sOpts);
+                // Without the dialog, exactly the listed parts of the group are loaded.
+                result = showSearch ? Ice.Lib.Framework.ProcessCaller.LaunchSearch(this, "CostPartSearchAdapter", sOpts)
+                    : Ice.UI.FormFunctions.SearchFunctions.listLookup(this, "CostPartSearchAdapter", ref done, false, whereFilter + " AND " + sOpts.PreLoadSearchFilter, true);
 
                 if (result is DataSet)
                 {
