@@ -32,6 +32,7 @@ namespace Erp.UIProc.CostWBPost.Tests
                 screen.ChooseParts("P100", "P300");
                 Submit(screen, log, "chkLaborRates");
                 Assert.Equal(new[] { "P100", "P300" }, screen.Param["PartList"].ToString().Split('~').OrderBy(p => p));
+                Assert.Equal(screen.Param["PartList"], screen.Form.detailPanel.txtPart.Text);
                 Assert.Equal(new[] { 12.50m, 5m, 40m }, new[] { Cost(screen, "P100", "StdLaborCost"), Cost(screen, "P100", "StdBurdenCost"), Cost(screen, "P100", "StdMaterialCost") });
                 Assert.Equal(55m, Cost(screen, "P300", "StdMaterialCost"));
                 Assert.Equal(20m, Cost(screen, "P200", "StdMaterialCost"));

@@ -16,7 +16,7 @@ namespace Ice.Lib.Framework
         void Bind(EpiTransaction trans, EpiDataView view, string column);
     }
 
-    /// <summary>Joins one control to one column of a view's current row.</summary>
+    /// <summary>Joins one control to one column of a view's current row, both ways.</summary>
     internal class Bound
     {
         private readonly EpiDataView view;
@@ -30,6 +30,10 @@ namespace Ice.Lib.Framework
             this.column = column;
             this.show = show;
             view.bound.Add(this);
+            view.dataView.Table.ColumnChanged += (s, e) =>
+            {
+                if (e.Column.ColumnName == column && view.CurrentRow != null && view.CurrentRow.Row == e.Row) Show();
+            };
             Show();
         }
 

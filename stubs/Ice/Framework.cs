@@ -285,7 +285,7 @@ namespace Ice.Lib
                 box.Controls.Add(ok);
                 box.AcceptButton = ok;
                 box.ClientSize = new Size(360, 110);
-                box.StartPosition = FormStartPosition.CenterParent;
+                box.StartPosition = FormStartPosition.CenterScreen;
                 return box.ShowDialog();
             }
         }

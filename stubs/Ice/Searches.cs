@@ -119,7 +119,7 @@ namespace Ice.UI.FormFunctions
                 dialog.CancelButton = cancel;
                 dialog.Text = "Search";
                 dialog.ClientSize = new Size(560, 300);
-                dialog.StartPosition = FormStartPosition.CenterParent;
+                dialog.StartPosition = FormStartPosition.CenterScreen;
                 if (dialog.ShowDialog() != DialogResult.OK) return null;
                 DataTable chosen = rows.Clone();
                 foreach (DataGridViewRow row in grid.SelectedRows) chosen.ImportRow(((DataRowView)row.DataBoundItem).Row);
