@@ -58,7 +58,7 @@ namespace Erp.UIProc.CostWBPost.Tests
         }
 
         [Fact]
-        public void UnknownGroupAndPlantCostIDWithoutPlants()
+        public void UnknownGroupCancelledSearchAndPlantCostIDWithoutPlants()
         {
             using (Screen screen = new Screen())
             {
@@ -68,6 +68,10 @@ namespace Erp.UIProc.CostWBPost.Tests
                 Assert.Equal("", screen.Param["GroupID"]);
 
                 Assert.True(screen.Trans.LookupGroupID(false, "G300"));
+                Assert.Equal(new[] { "West1" }, screen.Plants);
+                Screen.OnDialog(dialog => ((Button)dialog.CancelButton).PerformClick());
+                screen.Form.btnGroupID.PerformClick();
+                Assert.Equal("G300", screen.Param["GroupID"]);
                 Assert.Equal(new[] { "West1" }, screen.Plants);
                 screen.Form.detailPanel.cboPlantCost.SelectedValue = "FAR";
                 Assert.Empty(screen.Plants);

@@ -7,21 +7,21 @@ namespace Ice.Core
 {
     public class Session
     {
+        private readonly string dataFile;
+
         public Session(string dataFile)
         {
-            DataFile = dataFile;
+            this.dataFile = dataFile;
             Data = new DataSet();
             Data.ReadXml(dataFile, XmlReadMode.ReadSchema);
         }
-
-        public string DataFile { get; private set; }
 
         /// <summary>The server stand-in's data, read from the data file.</summary>
         public DataSet Data { get; private set; }
 
         public void Save()
         {
-            Data.WriteXml(DataFile, XmlWriteMode.WriteSchema);
+            Data.WriteXml(dataFile, XmlWriteMode.WriteSchema);
         }
     }
 

@@ -37,16 +37,12 @@ namespace Ice.Lib.Framework
         }
     }
 
+    /// <summary>What a notify concerns; a notify refreshes the whole view here.</summary>
     public class EpiNotifyArgs
     {
         public EpiNotifyArgs(object sender, int row, object notifyType)
         {
-            Sender = sender;
-            Row = row;
         }
-
-        public object Sender { get; private set; }
-        public int Row { get; private set; }
     }
 
     public class EpiDataView
