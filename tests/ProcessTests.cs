@@ -73,6 +73,11 @@ namespace Erp.UIProc.CostWBPost.Tests
                 Assert.Equal(new object[] { "SystemTaskAgent", 2L, 1, "Erp.UIProc.CostWBPost" }, task.ItemArray);
                 Assert.Equal(35m, Cost(screen, "P100", "StdMaterialCost"));
 
+                CostWBPostAdapter fresh = new CostWBPostAdapter(screen.Trans);
+                fresh.BOConnect();
+                fresh.GetParamsFromAgent("SystemTaskAgent", 2L, 1);
+                Assert.Equal("G100", fresh.ReportData.CostWBPost.Rows[0]["GroupID"]);
+
                 screen.Tool("Clear");
                 Assert.Empty(screen.Parts);
                 Screen.Choose("AgentTaskNum", "1");

@@ -116,9 +116,9 @@ namespace Erp.Adapters
             try
             {
                 outArg_procData = this.procBO.GetParamsFromAgent(agentID,angetSchedNum,agentTaskNum);
-                // The fetched parameters replace the current ones only when CostWBPost already has
-                // rows. If it is empty, the result is discarded and the data stays empty.
-                if (this.procData.CostWBPost.Count>0)
+                // The fetched parameters replace the current ones whenever the agent returned a
+                // CostWBPost row, even when the adapter's own data is empty.
+                if (outArg_procData.CostWBPost.Count>0)
                 {
                     this.procData.Clear();
                     this.procData.Merge(outArg_procData, false, MissingSchemaAction.Ignore);

@@ -592,7 +592,7 @@ namespace Erp.UI.Proc.CostWBPost
                 {
                     if (tableID.Length > 0)
                     {
-                        whereFilter = "PartNum = '" + tableID.Replace("'", "''") + " '";
+                        whereFilter = "PartNum = '" + tableID.Replace("'", "''") + "'";
                     }
                     else
                     {
@@ -891,6 +891,7 @@ namespace Erp.UI.Proc.CostWBPost
             PushStatusText("", true);
             PlantForm form = new PlantForm(this);
             form.ShowDialog();
+            form.Dispose();
             PopStatus();
         }
 
