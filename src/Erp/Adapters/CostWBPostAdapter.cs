@@ -109,13 +109,13 @@ namespace Erp.Adapters
 
         }
         
-        public bool GetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        public bool GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             Erp.Proc.CostWBPostDataSet outArg_procData;
             bool outResult = true;
             try
             {
-                outArg_procData = this.procBO.GetParamsFromAgent(agentID,angetSchedNum,agentTaskNum);
+                outArg_procData = this.procBO.GetParamsFromAgent(agentID,agentSchedNum,agentTaskNum);
                 // The fetched parameters replace the current ones whenever the agent returned a
                 // CostWBPost row, even when the adapter's own data is empty.
                 if (outArg_procData.CostWBPost.Count>0)
@@ -166,14 +166,14 @@ namespace Erp.Adapters
 
         }
 
-        public bool SubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        public bool SubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             bool outResult = true;
             try
             {
                 // The same process name is passed to SaveProcessTask, so both calls must use the
                 // same string.
-                this.procBO.SubmitToAgent(this.procData,agentID,angetSchedNum,agentTaskNum, "Erp.UIProc.CostWBPost");
+                this.procBO.SubmitToAgent(this.procData,agentID,agentSchedNum,agentTaskNum, "Erp.UIProc.CostWBPost");
 
             }
             catch

@@ -422,14 +422,14 @@ namespace Erp.UI.Proc.CostWBPost
         /// <summary>
         /// Typically used for adding to the AgentSch table (Submit To Agent)
         /// </summary>
-        protected override void adapterSubmitToAgent(string agentID, Int64 angetSchedNum, int agentTaskNum)
+        protected override void adapterSubmitToAgent(string agentID, Int64 agentSchedNum, int agentTaskNum)
         {
-            adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+            adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
         }
 
-        protected override void adapterGetParamsFromAgent(string agentID, Int64 angetSchedNum, int agentTaskNum)
+        protected override void adapterGetParamsFromAgent(string agentID, Int64 agentSchedNum, int agentTaskNum)
         {
-            adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 
             // Parameters are only reloaded into the screen when the agent actually returned a
             // parameter row.
