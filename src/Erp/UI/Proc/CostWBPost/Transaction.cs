@@ -63,7 +63,7 @@ namespace Erp.UI.Proc.CostWBPost
                 if (dsPartList != null)
                 {
                     // True when at least one part row exists, including rows not yet accepted.
-                    return (dsPartList.CostPartList.Count > 0) ? true : false;
+                    return dsPartList.CostPartList.Count > 0;
                 }
                 return false;
             }
@@ -76,13 +76,11 @@ namespace Erp.UI.Proc.CostWBPost
         {
             get
             {
-                IDictionary dict;
                 // Returns false until the picker is assigned, so the handlers can run before the
                 // panels are wired.
                 if (productGroupListPicker != null)
                 {
-                    dict = productGroupListPicker.SourceList;
-                    return (dict.Count > 0) ? true : false;
+                    return productGroupListPicker.SourceList.Count > 0;
                 }
                 return false;
             }
@@ -95,12 +93,9 @@ namespace Erp.UI.Proc.CostWBPost
         {
             get
             {
-                IDictionary dict = null;
-
                 if (partClassListPicker != null)
                 {
-                    dict = partClassListPicker.SourceList;
-                    return (dict.Count > 0) ? true : false;
+                    return partClassListPicker.SourceList.Count > 0;
                 }
                 return false;
             }
@@ -113,10 +108,8 @@ namespace Erp.UI.Proc.CostWBPost
         {
             get
             {
-                string GroupID;
                 // Always reads parameter row 0. This throws if there is no parameter row.
-                GroupID = ReportParmsView.dataView[0]["GroupID"].ToString();
-                return GroupID;
+                return ReportParmsView.dataView[0]["GroupID"].ToString();
             }
             set
             {
@@ -458,10 +451,9 @@ namespace Erp.UI.Proc.CostWBPost
             // Get the selected Part list if any
             if (partSelected)
             {
-                string partList = "";
                 // The chosen part numbers are written into the PartList parameter as one list,
                 // which loadParms later reads back.
-                partList = EpiReportFunctions.CreateList(dsPartList.CostPartList, "PartNum");
+                string partList = EpiReportFunctions.CreateList(dsPartList.CostPartList, "PartNum");
 
                 // Each write to the parameter row is wrapped in TranBeginEdit/TranEndEdit so that
                 // it goes through change management.
@@ -552,10 +544,8 @@ namespace Erp.UI.Proc.CostWBPost
 
                 if (done)
                 {
-                    string costWBid;
                     // Only the first returned row is used to load group defaults.
-                    costWBid = dsSearchResult.Tables[0].Rows[0]["GroupID"].ToString();
-                    InitialData(costWBid);
+                    InitialData(dsSearchResult.Tables[0].Rows[0]["GroupID"].ToString());
                 }
                 else if (!showSearch)
                 {
@@ -603,8 +593,7 @@ namespace Erp.UI.Proc.CostWBPost
                     }
                 }
 
-                string groupID = "";
-                groupID = ReportParmsView.dataView[0]["GroupID"].ToString();
+                string groupID = ReportParmsView.dataView[0]["GroupID"].ToString();
                 SearchOptions sOpts = new SearchOptions(SearchMode.List);
                 sOpts.DataSetMode = DataSetMode.NoDataSet;
                 sOpts.SelectMode = SelectMode.MultiSelect;
@@ -644,12 +633,10 @@ namespace Erp.UI.Proc.CostWBPost
 
         protected override bool adapterGetNewParameters()
         {
-            bool result = true;
             // Filters and pickers are reset before fresh parameters are fetched, so no earlier
             // selection leaks into a new run.
             this.clearFilters();
-            result = adapter.GetNewParameters();
-            return result;
+            return adapter.GetNewParameters();
         }
 
         // Event Handlers
@@ -843,11 +830,9 @@ namespace Erp.UI.Proc.CostWBPost
             // from an earlier group or cost ID on screen.
             affectedPlants.Clear();
             int totalFields = countChar("~", inputLine);
-            int affectedPlantsCount = 0;
 
             if (totalFields > 0)
             {
-                string[] values = new string[totalFields];
                 char[] delimiter =  "~".ToCharArray(0,1);
                 string delimiter2 = "`";
 
@@ -856,7 +841,7 @@ namespace Erp.UI.Proc.CostWBPost
                     // Split is capped at the counted field count, so any extra text stays in the
                     // last piece. For "P1`North~P2`South" the count is 2, giving "P1`North" and
                     // "P2`South".
-                    values = inputLine.Split(delimiter, totalFields);
+                    string[] values = inputLine.Split(delimiter, totalFields);
                     for (int ndx = 0; ndx < totalFields; ndx++)
                     {
                         // Each field must hold "Plant`Name". If a field has no backtick, IndexOf
@@ -870,7 +855,6 @@ namespace Erp.UI.Proc.CostWBPost
                         FormRow["Plant"] = Plant;
                         FormRow["Name"] =  Name;
                         FormRow["SysRowID"] = System.Guid.NewGuid();
-                        affectedPlantsCount += 1;
                         affectedPlantsView.dataView.Table.Rows.Add(FormRow);
                     }
                 }
@@ -880,7 +864,6 @@ namespace Erp.UI.Proc.CostWBPost
                 }
                 // Refreshes the bound affected-sites view only after all rows are added.
                 affectedPlantsView.Notify(new Ice.Lib.Framework.EpiNotifyArgs(this,0,EpiTransaction.NotifyType.Initialize));
-                values = null;
             }
         }
 
