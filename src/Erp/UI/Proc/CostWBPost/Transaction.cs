@@ -467,12 +467,12 @@ namespace Erp.UI.Proc.CostWBPost
             {
                 string prodGroupList = "";
                 System.Collections.Hashtable targetList = productGroupListPicker.TargetList as System.Collections.Hashtable;
-                System.Collections.IDictionaryEnumerator dictator = targetList.GetEnumerator();
+                System.Collections.IDictionaryEnumerator enumerator = targetList.GetEnumerator();
                 // Picker keys are joined with "~" and the trailing "~" is trimmed. For keys P1 and
                 // P2 this gives "P1~P2", in the Hashtable's enumeration order.
-                while (dictator.MoveNext())
+                while (enumerator.MoveNext())
                 {
-                    prodGroupList = prodGroupList + dictator.Key.ToString() + "~";
+                    prodGroupList = prodGroupList + enumerator.Key.ToString() + "~";
                 }
                 prodGroupList = prodGroupList.TrimEnd('~');
                 // An empty target list stores nothing and returns a message instead. When both
@@ -495,10 +495,10 @@ namespace Erp.UI.Proc.CostWBPost
             {
                 string partClassList = "";
                 System.Collections.Hashtable targetList = partClassListPicker.TargetList as System.Collections.Hashtable;
-                System.Collections.IDictionaryEnumerator dictator = targetList.GetEnumerator();
-                while (dictator.MoveNext())
+                System.Collections.IDictionaryEnumerator enumerator = targetList.GetEnumerator();
+                while (enumerator.MoveNext())
                 {
-                    partClassList = partClassList + dictator.Key.ToString() + "~";
+                    partClassList = partClassList + enumerator.Key.ToString() + "~";
                 }
                 partClassList = partClassList.TrimEnd('~');
                 if (partClassList.Length > 0)
